@@ -327,7 +327,7 @@ namespace ACT20MExample
             {
                 // find respective parameter, first in the inputs, then in the outputs
                 Parameter parameter = currentDevice.InputParameters.FirstOrDefault(ip => ip.ID == config.Key) ?? currentDevice.OutputputParameters.FirstOrDefault(ip => ip.ID == config.Key);
-                if (parameter.ParameterType == ParameterType.IEnumEntry)
+                if (parameter.ParameterType == ParameterType.Enum)
                 {
                     var enumParameter = (EnumParameter) parameter;
                     foreach (var entry in enumParameter.EnumEntries)

@@ -1,10 +1,13 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Security.Principal;
 using System.Windows.Forms;
 using ACT20MExample.Properties;
 using PdfSharp.Drawing;
+using PdfSharp.Fonts;
 using PdfSharp.Pdf;
 
 namespace ACT20MExample.Printing
@@ -18,6 +21,12 @@ namespace ACT20MExample.Printing
         #region Main
         private const int MainOffset = 20;
         private string _module = string.Empty;
+
+        static MyPrinting()
+        {
+            // PDFsharp finds no system fonts on its own here, so text falls back to its own resolver.
+            GlobalFontSettings.FallbackFontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
+        }
 
         public MyPrinting()
         {
@@ -49,20 +58,23 @@ namespace ACT20MExample.Printing
         private void AddScreenshot(Bitmap bmp, XGraphics gfx)
         {
 
-            var fontFloat = new XFont("Times New Roman", 12, XFontStyle.Regular);
+            var fontFloat = new XFont("Times New Roman", 12, XFontStyleEx.Regular);
             // The module line sits 14 line heights below MainOffset (10 + 1 + 2 + 1), so starting
             // at 16 leaves a two-line gap.
             var offsetUser = MainOffset + 16*fontFloat.Height;
 
             // The image runs from x = 30 to 20 points short of the right edge and fills half the
             // page height; its aspect ratio is not kept.
-            gfx.DrawImage(bmp, new XRect(30, offsetUser,
+            var png = new MemoryStream();
+            bmp.Save(png, ImageFormat.Png);
+            png.Position = 0;
+            gfx.DrawImage(XImage.FromStream(png), new XRect(30, offsetUser,
                 gfx.PdfPage.Width - 50, gfx.PdfPage.Height/2));
         }
 
         private void CreateHeader(PdfPage page, XGraphics gfx)
         {
-            var font = new XFont("Times New Roman", 12, XFontStyle.Regular);
+            var font = new XFont("Times New Roman", 12, XFontStyleEx.Regular);
             var offsetExt = MainOffset + font.Height * 2;
 
             const int offset = 20;
@@ -86,7 +98,7 @@ namespace ACT20MExample.Printing
 
         private void CreateUser(PdfPage page, XGraphics gfx, string name)
         {
-            var font = new XFont("Times New Roman", 12, XFontStyle.Regular);
+            var font = new XFont("Times New Roman", 12, XFontStyleEx.Regular);
             const int offset = 30;
 
             // Ten line heights below MainOffset leaves room under the three-line address block.

@@ -16,8 +16,8 @@ namespace ACT20MExample.Devices.Act20p
         /// </summary>
         private readonly IEnumerable<EnumEntry> excitationRanges = new[]
         {
-                new EnumEntry { Name = "5 V", Value = (int) Act20pDefinitions.Excitation.Excitation5V },
-                new EnumEntry { Name = "10 V", Value = (int) Act20pDefinitions.Excitation.Excitation10V }
+                new EnumEntry { Name = "5 V", Value = (int) Act20pDefinitions.Excitation.Voltage_5V },
+                new EnumEntry { Name = "10 V", Value = (int) Act20pDefinitions.Excitation.Voltage_10V }
         };
 
         /// <summary>
@@ -25,10 +25,10 @@ namespace ACT20MExample.Devices.Act20p
         /// </summary>
         private readonly IEnumerable<EnumEntry> inputRanges = new[]
         {
-                new EnumEntry { Name = "10 mV", Value = (int) Act20pDefinitions.InputRange.TenmV },
-                new EnumEntry { Name = "20 mV", Value = (int) Act20pDefinitions.InputRange.TwentymV },
-                new EnumEntry { Name = "30 mV", Value = (int) Act20pDefinitions.InputRange.ThirtymV },
-                new EnumEntry { Name = "50 mV", Value = (int) Act20pDefinitions.InputRange.FiftymV }
+                new EnumEntry { Name = "10 mV", Value = (int) Act20pDefinitions.InputRange.Volt_10mV },
+                new EnumEntry { Name = "20 mV", Value = (int) Act20pDefinitions.InputRange.Volt_20mV },
+                new EnumEntry { Name = "30 mV", Value = (int) Act20pDefinitions.InputRange.Volt_30mV },
+                new EnumEntry { Name = "50 mV", Value = (int) Act20pDefinitions.InputRange.Volt_50mV }
         };
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace ACT20MExample.Devices.Act20p
                     // Only 10 V turns switch 0 on; 5 V or any other value leaves it off.
                     DipSwitches[0].State = false;
                     DipSwitches[0].StateImage = Resources.OffHorizontal;
-                    if (selectedItem.Value == (int) Act20pDefinitions.Excitation.Excitation10V)
+                    if (selectedItem.Value == (int) Act20pDefinitions.Excitation.Voltage_10V)
                     {
                         DipSwitches[0].State = true;
                         DipSwitches[0].StateImage = Resources.onHorizontal;
@@ -138,22 +138,22 @@ namespace ACT20MExample.Devices.Act20p
                     DipSwitches[2].State = DipSwitches[3].State = DipSwitches[4].State = DipSwitches[5].State = false;
                     DipSwitches[2].StateImage = DipSwitches[3].StateImage = DipSwitches[4].StateImage = DipSwitches[5].StateImage =
                             Resources.OffHorizontal;
-                    if (selectedItem.Value == (int) Act20pDefinitions.InputRange.TenmV)
+                    if (selectedItem.Value == (int) Act20pDefinitions.InputRange.Volt_10mV)
                     {
                         DipSwitches[2].State = true;
                         DipSwitches[2].StateImage = Resources.onHorizontal;
                     }
-                    else if (selectedItem.Value == (int) Act20pDefinitions.InputRange.TwentymV)
+                    else if (selectedItem.Value == (int) Act20pDefinitions.InputRange.Volt_20mV)
                     {
                         DipSwitches[3].State = true;
                         DipSwitches[3].StateImage = Resources.onHorizontal;
                     }
-                    else if (selectedItem.Value == (int) Act20pDefinitions.InputRange.ThirtymV)
+                    else if (selectedItem.Value == (int) Act20pDefinitions.InputRange.Volt_30mV)
                     {
                         DipSwitches[4].State = true;
                         DipSwitches[4].StateImage = Resources.onHorizontal;
                     }
-                    else if (selectedItem.Value == (int) Act20pDefinitions.InputRange.FiftymV)
+                    else if (selectedItem.Value == (int) Act20pDefinitions.InputRange.Volt_50mV)
                     {
                         DipSwitches[5].State = true;
                         DipSwitches[5].StateImage = Resources.onHorizontal;

@@ -22,22 +22,22 @@ namespace ACT20MExample.Devices.Act20p
             // integers. Entries passed in must come from these lists, and each Value must stay
             // unique within its list.
             Name = "0 s",
-            Value = (int) Act20pDefinitions.AlarmDelayTimes.Time_0s,
+            Value = (int) Act20pDefinitions.AlarmDelayTime.Seconds_0,
          },
          new EnumEntry
          {
             Name = "2 s",
-            Value = (int) Act20pDefinitions.AlarmDelayTimes.Time_2s,
+            Value = (int) Act20pDefinitions.AlarmDelayTime.Seconds_2,
          },
          new EnumEntry
          {
             Name = "5 s",
-            Value = (int) Act20pDefinitions.AlarmDelayTimes.Time_5s,
+            Value = (int) Act20pDefinitions.AlarmDelayTime.Seconds_5,
          },
          new EnumEntry
          {
             Name = "10 s",
-            Value = (int) Act20pDefinitions.AlarmDelayTimes.Time_10s,
+            Value = (int) Act20pDefinitions.AlarmDelayTime.Seconds_10,
          },
       };
 
@@ -49,12 +49,12 @@ namespace ACT20MExample.Devices.Act20p
          new EnumEntry
          {
             Name = "5 %",
-            Value = (int) Act20pDefinitions.AlarmHysteresis.Hysteresis_5Percent,
+            Value = (int) Act20pDefinitions.AlarmHysteresis.Percent_5,
          },
          new EnumEntry
          {
             Name = "10 %",
-            Value = (int) Act20pDefinitions.AlarmHysteresis.Hysteresis_10Percent,
+            Value = (int) Act20pDefinitions.AlarmHysteresis.Percent_10,
          },
       };
 
@@ -66,12 +66,12 @@ namespace ACT20MExample.Devices.Act20p
          new EnumEntry
          {
             Name = Act20PStrings.Energised,
-            Value = (int) Act20pDefinitions.AlarmRelayAction.Energised,
+            Value = (int) Act20pDefinitions.AlarmRelayAction.Energized,
          },
          new EnumEntry
          {
             Name = Act20PStrings.DeEnergised,
-            Value = (int) Act20pDefinitions.AlarmRelayAction.Deenergised,
+            Value = (int) Act20pDefinitions.AlarmRelayAction.DeEnergised,
          },
       };
 
@@ -83,12 +83,12 @@ namespace ACT20MExample.Devices.Act20p
          new EnumEntry
          {
             Name = Act20PStrings.HighAlarm,
-            Value = (int) Act20pDefinitions.AlarmType.FrontAlarm,
+            Value = (int) Act20pDefinitions.AlarmType.HighAlarm,
          },
          new EnumEntry
          {
             Name = Act20PStrings.LowAlarm,
-            Value = (int) Act20pDefinitions.AlarmType.RearAlarm,
+            Value = (int) Act20pDefinitions.AlarmType.LowAlarm,
          },
       };
 
@@ -126,12 +126,12 @@ namespace ACT20MExample.Devices.Act20p
             // The first entry carries the Sample value, which leaves the measuring-method switch
             // off.
             Name = Act20PStrings.TrueRMS,
-            Value = (int) Act20pDefinitions.MeasuringMethod.Sample,
+            Value = (int) Act20pDefinitions.MeasuringMethod.TrueRms,
          },
          new EnumEntry
          {
             Name = Act20PStrings.ArithmeticAverage,
-            Value = (int) Act20pDefinitions.MeasuringMethod.Rectify,
+            Value = (int) Act20pDefinitions.MeasuringMethod.ArithmeticAverage,
          },
       };
 
@@ -162,47 +162,47 @@ namespace ACT20MExample.Devices.Act20p
             // The first entry is the default output and the only voltage range that leaves all
             // four output switches off.
             Name = "0...10V",
-            Value = (int) Act20pDefinitions.OutputRange.Voltage0To10V,
+            Value = (int) Act20pDefinitions.OutputRange.Voltage_0_10V,
          },
          new EnumEntry
          {
             Name = "2...10V",
-            Value = (int) Act20pDefinitions.OutputRange.Voltage2To10V,
+            Value = (int) Act20pDefinitions.OutputRange.Voltage_2_10V,
          },
          new EnumEntry
          {
             Name = "0...5V",
-            Value = (int) Act20pDefinitions.OutputRange.Voltage0To5V,
+            Value = (int) Act20pDefinitions.OutputRange.Voltage_0_5V,
          },
          new EnumEntry
          {
             Name = "1...5V",
-            Value = (int) Act20pDefinitions.OutputRange.Voltage1To5V,
+            Value = (int) Act20pDefinitions.OutputRange.Voltage_1_5V,
          },
          new EnumEntry
          {
             Name = "-5...5V",
-            Value = (int) Act20pDefinitions.OutputRange.PlusOrMinus5V,
+            Value = (int) Act20pDefinitions.OutputRange.Voltage_5_5V,
          },
          new EnumEntry
          {
             Name = "-10...10V",
-            Value = (int) Act20pDefinitions.OutputRange.PlusOrMinus10V,
+            Value = (int) Act20pDefinitions.OutputRange.Voltage_10_10V,
          },
          new EnumEntry
          {
             Name = "0...20mA",
-            Value = (int) Act20pDefinitions.OutputRange.Current0To20mA,
+            Value = (int) Act20pDefinitions.OutputRange.Current_0_20mA,
          },
          new EnumEntry
          {
             Name = "4...20mA",
-            Value = (int) Act20pDefinitions.OutputRange.Current4To20mA,
+            Value = (int) Act20pDefinitions.OutputRange.Current_4_20mA,
          },
          new EnumEntry
          {
             Name = "-20...20mA",
-            Value = (int) Act20pDefinitions.OutputRange.PlusOrMinus20mA,
+            Value = (int) Act20pDefinitions.OutputRange.Current_20_20mA,
          },
       };
 
@@ -316,7 +316,7 @@ namespace ACT20MExample.Devices.Act20p
                DipSwitches[(int) Act20pDefinitions.DipSwitches.MeasMethod_RMS_ARM].StateImage = Resources.OffHorizontal;
 
                // Only the Rectify value turns this switch on; Sample leaves it off.
-               if (selectedItem.Value == (int) Act20pDefinitions.MeasuringMethod.Rectify)
+               if (selectedItem.Value == (int) Act20pDefinitions.MeasuringMethod.ArithmeticAverage)
                {
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.MeasMethod_RMS_ARM].State = true;
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.MeasMethod_RMS_ARM].StateImage = Resources.onHorizontal;
@@ -333,17 +333,17 @@ namespace ACT20MExample.Devices.Act20p
                DipSwitches[(int) Act20pDefinitions.DipSwitches.AlarmDelayTimeA].StateImage =
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.AlarmDelayTimeB].StateImage = Resources.OffHorizontal;
 
-               if (selectedItem.Value == (int) Act20pDefinitions.AlarmDelayTimes.Time_2s)
+               if (selectedItem.Value == (int) Act20pDefinitions.AlarmDelayTime.Seconds_2)
                {
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.AlarmDelayTimeA].State = true;
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.AlarmDelayTimeA].StateImage = Resources.onHorizontal;
                }
-               else if (selectedItem.Value == (int) Act20pDefinitions.AlarmDelayTimes.Time_5s)
+               else if (selectedItem.Value == (int) Act20pDefinitions.AlarmDelayTime.Seconds_5)
                {
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.AlarmDelayTimeB].State = true;
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.AlarmDelayTimeB].StateImage = Resources.onHorizontal;
                }
-               else if (selectedItem.Value == (int) Act20pDefinitions.AlarmDelayTimes.Time_10s)
+               else if (selectedItem.Value == (int) Act20pDefinitions.AlarmDelayTime.Seconds_10)
                {
                   // The two delay switches form a two-bit code: 0 s = none, 2 s = A, 5 s = B, 10 s
                   // = A and B.
@@ -403,48 +403,48 @@ namespace ACT20MExample.Devices.Act20p
                // Output_4: 0...10V = none, 2...10V = 2, 0...5V = 3, 1...5V = 2+3, -5...5V = 4,
                // -10...10V = 2+4, 0...20mA = 1, 4...20mA = 1+2, -20...20mA = 1+4. Any value not
                // listed, including 0...10V, leaves all four off after the reset.
-               if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.Voltage2To10V)
+               if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.Voltage_2_10V)
                {
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_2].State = true;
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_2].StateImage = Resources.onHorizontal;
                }
-               else if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.Voltage0To5V)
+               else if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.Voltage_0_5V)
                {
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_3].State = true;
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_3].StateImage = Resources.onHorizontal;
                }
-               else if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.Voltage1To5V)
+               else if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.Voltage_1_5V)
                {
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_2].State =
                      DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_3].State = true;
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_2].StateImage =
                      DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_3].StateImage = Resources.onHorizontal;
                }
-               else if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.PlusOrMinus5V)
+               else if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.Voltage_5_5V)
                {
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_4].State = true;
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_4].StateImage = Resources.onHorizontal;
                }
-               else if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.PlusOrMinus10V)
+               else if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.Voltage_10_10V)
                {
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_2].State =
                      DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_4].State = true;
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_2].StateImage =
                      DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_4].StateImage = Resources.onHorizontal;
                }
-               else if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.Current0To20mA)
+               else if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.Current_0_20mA)
                {
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_1].State = true;
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_1].StateImage = Resources.onHorizontal;
                }
-               else if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.Current4To20mA)
+               else if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.Current_4_20mA)
                {
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_1].State =
                      DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_2].State = true;
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_1].StateImage =
                      DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_2].StateImage = Resources.onHorizontal;
                }
-               else if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.PlusOrMinus20mA)
+               else if (selectedItem.Value == (int) Act20pDefinitions.OutputRange.Current_20_20mA)
                {
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_1].State =
                      DipSwitches[(int) Act20pDefinitions.DipSwitches.Output_4].State = true;
@@ -465,7 +465,7 @@ namespace ACT20MExample.Devices.Act20p
                DipSwitches[(int) Act20pDefinitions.DipSwitches.AlarmRelayAction].StateImage = Resources.OffHorizontal;
 
                // Deenergised turns the switch on; Energised, the default, leaves it off.
-               if (selectedItem.Value == (int) Act20pDefinitions.AlarmRelayAction.Deenergised)
+               if (selectedItem.Value == (int) Act20pDefinitions.AlarmRelayAction.DeEnergised)
                {
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.AlarmRelayAction].State = true;
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.AlarmRelayAction].StateImage = Resources.onHorizontal;
@@ -481,7 +481,7 @@ namespace ACT20MExample.Devices.Act20p
                DipSwitches[(int) Act20pDefinitions.DipSwitches.AlarmHysteresis].StateImage = Resources.OffHorizontal;
 
                // 10 % turns the switch on; 5 %, the default, leaves it off.
-               if (selectedItem.Value == (int) Act20pDefinitions.AlarmHysteresis.Hysteresis_10Percent)
+               if (selectedItem.Value == (int) Act20pDefinitions.AlarmHysteresis.Percent_10)
                {
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.AlarmHysteresis].State = true;
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.AlarmHysteresis].StateImage = Resources.onHorizontal;
@@ -498,7 +498,7 @@ namespace ACT20MExample.Devices.Act20p
 
                // Only RearAlarm turns the switch on. The entry listed first, with the FrontAlarm
                // value, is the off position and the default.
-               if (selectedItem.Value == (int) Act20pDefinitions.AlarmType.RearAlarm)
+               if (selectedItem.Value == (int) Act20pDefinitions.AlarmType.LowAlarm)
                {
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.AlarmType].State = true;
                   DipSwitches[(int) Act20pDefinitions.DipSwitches.AlarmType].StateImage = Resources.onHorizontal;
@@ -668,15 +668,15 @@ namespace ACT20MExample.Devices.Act20p
          switch ((Act20pDefinitions.InputRange) input)
          {
             case Act20pDefinitions.InputRange.Current_1A:
-               if (output == (int) Act20pDefinitions.OutputRange.Current0To20mA)
+               if (output == (int) Act20pDefinitions.OutputRange.Current_0_20mA)
                {
                   BlockDiagram = Resources.ACT20P_CML_XX_AO_RC_Block_1AInputCurrentOutput;
                }
-               else if (output == (int) Act20pDefinitions.OutputRange.Current4To20mA)
+               else if (output == (int) Act20pDefinitions.OutputRange.Current_4_20mA)
                {
                   BlockDiagram = Resources.ACT20P_CML_XX_AO_RC_Block_1AInputCurrentOutput;
                }
-               else if (output == (int) Act20pDefinitions.OutputRange.PlusOrMinus20mA)
+               else if (output == (int) Act20pDefinitions.OutputRange.Current_20_20mA)
                {
                   BlockDiagram = Resources.ACT20P_CML_XX_AO_RC_Block_1AInputCurrentOutput;
                }
@@ -688,15 +688,15 @@ namespace ACT20MExample.Devices.Act20p
 
             case Act20pDefinitions.InputRange.Current_5A:
             case Act20pDefinitions.InputRange.Current_10A:
-               if (output == (int) Act20pDefinitions.OutputRange.Current0To20mA)
+               if (output == (int) Act20pDefinitions.OutputRange.Current_0_20mA)
                {
                   BlockDiagram = Resources.ACT20P_CML_XX_AO_RC_Block_5AInputCurrentOutput;
                }
-               else if (output == (int) Act20pDefinitions.OutputRange.Current4To20mA)
+               else if (output == (int) Act20pDefinitions.OutputRange.Current_4_20mA)
                {
                   BlockDiagram = Resources.ACT20P_CML_XX_AO_RC_Block_5AInputCurrentOutput;
                }
-               else if (output == (int) Act20pDefinitions.OutputRange.PlusOrMinus20mA)
+               else if (output == (int) Act20pDefinitions.OutputRange.Current_20_20mA)
                {
                   BlockDiagram = Resources.ACT20P_CML_XX_AO_RC_Block_5AInputCurrentOutput;
                }

@@ -35,8 +35,8 @@ namespace ACT20MExample.Devices.Act20p
         /// </summary>
         private readonly IEnumerable<EnumEntry> responseRanges = new[]
         {
-                new EnumEntry { Name = Act20PStrings.FastResponse, Value = (int) Act20pDefinitions.ResponseType.FastResponse },
-                new EnumEntry { Name = Act20PStrings.FilteredResponse, Value = (int) Act20pDefinitions.ResponseType.FilteredResponse }
+                new EnumEntry { Name = Act20PStrings.FastResponse, Value = (int) Act20pDefinitions.Response.Fast },
+                new EnumEntry { Name = Act20PStrings.FilteredResponse, Value = (int) Act20pDefinitions.Response.Filtered }
         };
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace ACT20MExample.Devices.Act20p
                     // Only filtered turns switch 1 on; fast or any other value leaves it off.
                     DipSwitches[1].State = false;
                     DipSwitches[1].StateImage = Resources.OffHorizontal;
-                    if (selectedItem.Value == (int) Act20pDefinitions.ResponseType.FilteredResponse)
+                    if (selectedItem.Value == (int) Act20pDefinitions.Response.Filtered)
                     {
                         DipSwitches[1].State = true;
                         DipSwitches[1].StateImage = Resources.onHorizontal;

@@ -53,6 +53,29 @@ namespace ACT20MExample.Devices.Act20p
             LowAlarm = 1
         }
 
+        /// <summary>
+        /// Switch indices of the sixteen-switch CMT/CML layout, as Act20pCmt10AoRc sets them by
+        /// literal index.
+        /// </summary>
+        public enum DipSwitches
+        {
+            Input_1 = 0,
+            Input_2 = 1,
+            MeasMethod_RMS_ARM = 2,
+            AlarmDelayTimeA = 3,
+            AlarmDelayTimeB = 4,
+            MR_Monitoring = 5,
+            OutputErrorAction = 6,
+            TransferFunction = 7,
+            Output_1 = 8,
+            Output_2 = 9,
+            Output_3 = 10,
+            Output_4 = 11,
+            AlarmRelayAction = 12,
+            AlarmHysteresis = 13,
+            AlarmType = 14
+        }
+
         public enum Excitation
         {
             Voltage_10V = 0,
