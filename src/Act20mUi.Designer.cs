@@ -115,7 +115,7 @@ namespace ACT20MExample
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tableLayoutPanel1.Controls.Add(this.panel2, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.PanelInput, 1, 0);
-            this.tableLayoutPanel1.Controls.Add(this.mBlock, 2, 0);
+            this.tableLayoutPanel1.Controls.Add(this.mBlock, 3, 0);
             this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel2, 5, 0);
             this.tableLayoutPanel1.Controls.Add(this.panel3, 2, 0);
             this.tableLayoutPanel1.Controls.Add(this.panel4, 4, 0);

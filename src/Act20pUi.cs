@@ -29,6 +29,7 @@ namespace ACT20MExample
 
             //generate form-elements dynamically
             AddUiElements();
+            FollowBindingSources(Controls);
         }
 
         /// <summary>
@@ -200,9 +201,9 @@ namespace ACT20MExample
                 pictureBox.BackColor = System.Drawing.Color.Transparent;
                 pictureBox.BackgroundImageLayout = ImageLayout.Stretch;
                 pictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
+                deviceImage.Controls.Add(pictureBox);
                 pictureBox.DataBindings.Add("Location", item, "Location");
                 pictureBox.DataBindings.Add("BackgroundImage", item, "StateImage");
-                deviceImage.Controls.Add(pictureBox);
             }
 
             //add potis
@@ -217,10 +218,31 @@ namespace ACT20MExample
                     pictureBox.BackColor = System.Drawing.Color.Transparent;
                     pictureBox.BackgroundImageLayout = ImageLayout.Stretch;
                     pictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
+                    deviceImage.Controls.Add(pictureBox);
                     pictureBox.DataBindings.Add("Location", item, "Location");
                     pictureBox.DataBindings.Add("BackgroundImage", item, "StateImage");
-                    deviceImage.Controls.Add(pictureBox);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Mono's bindings don't follow INotifyPropertyChanged, so each bound value is read again
+        /// when its source reports a change of the bound property.
+        /// </summary>
+        private static void FollowBindingSources(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                foreach (Binding binding in control.DataBindings)
+                {
+                    var followed = binding;
+                    ((Bindable) followed.DataSource).PropertyChanged += (sender, e) =>
+                    {
+                        if (e.PropertyName == followed.BindingMemberInfo.BindingField)
+                            followed.ReadValue();
+                    };
+                }
+                FollowBindingSources(control.Controls);
             }
         }
 

@@ -109,8 +109,8 @@ namespace ACT20MExample.Devices
                     InputSensor = Resources.SensorActiv;
                     break;
                 case "2...10 V":
-                    Dips[0] = Dips[1] = Dips[2] = true;
-                    Dips[3] = false;
+                    Dips[1] = Dips[2] = true;
+                    Dips[0] = Dips[3] = false;
                     InputSensor = Resources.SensorActiv;
                     break;
                 case "0...5 V":

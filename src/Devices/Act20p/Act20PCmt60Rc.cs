@@ -530,7 +530,6 @@ namespace ACT20MExample.Devices.Act20p
             DipSwitchConfiguration.Add("Measuring Range Monitoring", new Tuple<int, int>(5, 5));
             DipSwitchConfiguration.Add("Output Error Action", new Tuple<int, int>(6, 6));
             DipSwitchConfiguration.Add("Transfer Function", new Tuple<int, int>(7, 7));
-            DipSwitchConfiguration.Add("Output", new Tuple<int, int>(8, 11));
             DipSwitchConfiguration.Add("Alarm Relay Action", new Tuple<int, int>(12, 12));
             DipSwitchConfiguration.Add("Alarm Hysteresis", new Tuple<int, int>(13, 13));
             DipSwitchConfiguration.Add("Alarm Type", new Tuple<int, int>(14, 14));

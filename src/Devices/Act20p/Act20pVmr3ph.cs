@@ -380,7 +380,7 @@ namespace ACT20MExample.Devices.Act20p
             // AlarmDelayAction.
             this.DipSwitchConfiguration = new Dictionary<string, Tuple<int, int>>
             {
-                { "RelayState", new Tuple<int, int>(0, 0) },
+                { "PhaseSequenceErrorAlarm", new Tuple<int, int>(0, 0) },
                 { "RelayFunction", new Tuple<int, int>(1, 1) },
                 { "AlarmDelayAction", new Tuple<int, int>(3, 3) },
             };
