@@ -40,7 +40,7 @@ namespace ACT20MExample.Tests
 
         /// <summary>
         /// Runs the action while a timer hands each top-level form that opens to the next step,
-        /// and returns the titles of the forms it answered.
+        /// and returns the titles of all the forms that opened.
         /// </summary>
         public static List<string> Answering(Action action, params Action<Form>[] steps)
         {
@@ -51,11 +51,20 @@ namespace ACT20MExample.Tests
             timer.Tick += (s, e) =>
             {
                 var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.TopLevel && f.Visible && !answered.Contains(f));
-                if (top == null || pending.Count == 0)
+                if (top == null)
                     return;
                 answered.Add(top);
                 seen.Add(top.Text);
-                pending.Dequeue()(top);
+                // A form that no step expects, or that its step can't answer, is closed, so the
+                // test fails instead of hanging.
+                try
+                {
+                    (pending.Count > 0 ? pending.Dequeue() : Close)(top);
+                }
+                catch (Exception)
+                {
+                    top.Close();
+                }
             };
             timer.Start();
             try
