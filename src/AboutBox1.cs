@@ -50,9 +50,11 @@ namespace ACT20MExample
             copyrightLabel.AutoSize = true;
             copyrightLabel.Location = new Point(12, 60);
             copyrightLabel.Name = "copyrightLabel";
+            copyrightLabel.UseMnemonic = false;
             companyLabel.AutoSize = true;
             companyLabel.Location = new Point(12, 84);
             companyLabel.Name = "companyLabel";
+            companyLabel.UseMnemonic = false;
             // 
             // descriptionTextBox
             // 
