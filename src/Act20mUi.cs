@@ -438,7 +438,7 @@ namespace ACT20MExample
                     // The final header end rounds up to the next hundred on the positive side; for
                     // example, 250 gives 300.
                     if (avalibleTemp[i] < 0)
-                        cache.Text = stop + " " + unit + " ... " + ((int)((avalibleTemp[i]- 0.01)) * 100) + unit;
+                        cache.Text = stop + " " + unit + " ... " + ((int)((avalibleTemp[i]- 0.01) / 100) * 100) + unit;
                     else
                         cache.Text = stop + unit + " ... " + (((int)((avalibleTemp[i]/100)+1))*100) + unit;
 
@@ -911,7 +911,7 @@ namespace ACT20MExample
                         Rectangle rect = new Rectangle(e.Bounds.Left, e.Bounds.Top,
                           ClientSize.Width - e.Bounds.Left, e.Bounds.Height);
 
-                        e.Graphics.FillRectangle(new SolidBrush(Color.White), rect);
+                        e.Graphics.FillRectangle(Brushes.White, rect);
                     }
                 }
                 else
@@ -940,7 +940,8 @@ namespace ACT20MExample
         private void IndexChanged(object sender, EventArgs e)
         {
             ComboBox ud = sender as ComboBox;
-            if (sender != null && ud.Visible)
+            // A null sender means a direct call from ChangeUserConfig and always runs.
+            if (sender == null || ud.Visible)
             {
                 // The available temperature range depends on the input selection, so the lists are
                 // refreshed first.

@@ -76,7 +76,7 @@ namespace ACT20MExample
             get
             {
                 Version version = Assembly.GetExecutingAssembly().GetName().Version;
-                return version.Major + "." + version.Minor + "." + version.Revision;
+                return version.Major + "." + version.Minor + "." + version.Build;
             }
         }
 
@@ -114,7 +114,8 @@ namespace ACT20MExample
                     _act20pUiPanel.TopLevel = false;
                     _act20pUiPanel.Show();
                     // Only one device panel is hosted at a time. A new panel is created on every
-                    // selection.
+                    // selection, and the one it replaces is disposed.
+                    foreach (Control panel in devicePanel.Controls.Cast<Control>().ToArray()) panel.Dispose();
                     devicePanel.Controls.Clear();
                     devicePanel.Controls.Add(_act20pUiPanel);
                 }
@@ -127,6 +128,7 @@ namespace ACT20MExample
                     _act20mUiPanel.BackgroundImage = Properties.Resources.act20m_background;
                     _act20mUiPanel.TopLevel = false;
                     _act20mUiPanel.Show();
+                    foreach (Control panel in devicePanel.Controls.Cast<Control>().ToArray()) panel.Dispose();
                     devicePanel.Controls.Clear();
                     devicePanel.Controls.Add(_act20mUiPanel);
                 }
@@ -147,8 +149,8 @@ namespace ACT20MExample
             // CopyFromScreen copies what is on screen at the window's position, so anything
             // overlapping the window is captured too. The size includes the window border.
             Bitmap bitmapScreenShot = new Bitmap(Width, Height);
-            Graphics gfxScreenShot = Graphics.FromImage(bitmapScreenShot);
-            gfxScreenShot.CopyFromScreen(Left, Top, 0, 0, Size, CopyPixelOperation.SourceCopy);
+            using (Graphics gfxScreenShot = Graphics.FromImage(bitmapScreenShot))
+                gfxScreenShot.CopyFromScreen(Left, Top, 0, 0, Size, CopyPixelOperation.SourceCopy);
 
             return bitmapScreenShot;
         }
@@ -172,6 +174,7 @@ namespace ACT20MExample
                 MessageBox.Show("Error to open PDF File", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Console.WriteLine(exception.Message);
             }
+            uiScreenShort.Dispose();
         }
 
         /// <summary>
@@ -183,11 +186,12 @@ namespace ACT20MExample
             string projectName = projectDetails.Item1;
             string selectedDeviceName = projectDetails.Item2;
 
-                SaveFileDialog saveFile = new SaveFileDialog
+            using (SaveFileDialog saveFile = new SaveFileDialog
                 {
                     Filter = Properties.Resources.SaveXmlFile
                     
-                };
+                })
+            {
                 DialogResult result = saveFile.ShowDialog();
                 // Any result other than Cancel goes on to write the file.
                 if (result != DialogResult.Cancel)
@@ -222,7 +226,7 @@ namespace ACT20MExample
                         MessageBox.Show(exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-            
+            }
         }
 
         /// <summary>
@@ -280,8 +284,8 @@ namespace ACT20MExample
         /// </summary>
         private void AboutQATButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            AboutBox1 about = new AboutBox1();
-            about.ShowDialog();
+            using (AboutBox1 about = new AboutBox1())
+                about.ShowDialog();
         }
 
         /// <summary>
@@ -289,15 +293,17 @@ namespace ACT20MExample
         /// </summary>
         private Tuple<string, string> GetProjectName(bool enableDeviceConfigPrint)
         {
-            ProjectName projectName = new ProjectName();
-            if (enableDeviceConfigPrint)
+            using (ProjectName projectName = new ProjectName())
             {
-                // Set before ShowDialog so the dialog can use it while it is open. ShowDialog
-                // blocks until it closes.
-                projectName.EnableDeviceConfigPrint = true;
+                if (enableDeviceConfigPrint)
+                {
+                    // Set before ShowDialog so the dialog can use it while it is open. ShowDialog
+                    // blocks until it closes.
+                    projectName.EnableDeviceConfigPrint = true;
+                }
+                projectName.ShowDialog();
+                return new Tuple<string, string>(projectName.ThisProjectName, projectName.SelectedDeviceName);
             }
-            projectName.ShowDialog();
-            return new Tuple<string, string>(projectName.ThisProjectName, projectName.SelectedDeviceName);
         }
 
         /// <summary>

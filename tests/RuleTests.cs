@@ -1,17 +1,21 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using ACT20MExample.Devices;
 using ACT20MExample.Devices.Act20p;
 using ACT20MExample.Printing;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
 using Xunit;
 
 namespace ACT20MExample.Tests
 {
     /// <summary>
-    /// The rules the jobs rest on: switch patterns, temperature units, the export's bank split and
-    /// the save dialog's Cancel.
+    /// The rules the jobs rest on: switch patterns and pictures, temperature units, the export's
+    /// bank split, printing and the save dialog's Cancel.
     /// </summary>
     public class RuleTests
     {
@@ -48,6 +52,23 @@ namespace ACT20MExample.Tests
             Assert.True(device.DipSwitches[(int) Act20pDefinitions.DipSwitches.MR_Monitoring].State);
             device.ConfigurationChanged("Measuring Range Monitoring", true);
             Assert.False(device.DipSwitches[(int) Act20pDefinitions.DipSwitches.MR_Monitoring].State);
+        }
+
+        [Fact]
+        public void Act20pPictures_MatchTheDefaultsAndFollowEachInput()
+        {
+            // The defaults are the current input and the current output.
+            var aiAo = new Act20pAiAoDcAc();
+            aiAo.Initialise();
+            Assert.Equal("100110", Pattern(aiAo.DipSwitches.Select(d => d.State)));
+
+            var proDcDc = new Act20pProDcDc();
+            proDcDc.Initialise();
+            var input = (EnumParameter) proDcDc.InputParameters.Single(p => p.ID == "Input");
+            proDcDc.ConfigurationChanged("Input", input.EnumEntries.Single(e => e.Name == "0...20mA"));
+            var currentInputDiagram = proDcDc.BlockDiagram;
+            proDcDc.ConfigurationChanged("Input", input.EnumEntries.Single(e => e.Name == "0...100V"));
+            Assert.NotSame(currentInputDiagram, proDcDc.BlockDiagram);
         }
 
         [Fact]
@@ -91,6 +112,20 @@ namespace ACT20MExample.Tests
 
                 var aiAo = (DeviceConfiguration) Ui.Call(tool, "WriteDipSwitchConfigurationForDevice", new AiAo());
                 Assert.All(aiAo.ParameterConfiguration, p => Assert.Empty(p.DipSwitch2Setting));
+            }
+        }
+
+        [Fact]
+        public void Printing_TwiceWithOneInstance_SavesEachReportOnItsOwn()
+        {
+            var printing = new MyPrinting();
+            foreach (var project in new[] { "First", "Second" })
+            {
+                var pdf = Ui.TempFile(".pdf");
+                // Opening the written file is the desktop's step, which Mono can't take here.
+                Ui.Answering(() => Assert.ThrowsAny<Exception>(() => printing.Print(new Bitmap(10, 10), "M", project)), Ui.SaveAs(pdf));
+                var page = PdfReader.Open(pdf, PdfDocumentOpenMode.Import).Pages.Cast<PdfPage>().Single();
+                Assert.Contains("(Project Name: " + project, Encoding.ASCII.GetString(page.Contents.CreateSingleContent().Stream.UnfilteredValue));
             }
         }
 

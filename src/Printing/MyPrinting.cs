@@ -36,11 +36,12 @@ namespace ACT20MExample.Printing
         public PdfDocument Document { get; private set; }
 
         /// <summary>
-        /// Each call adds a new page to the same Document. The module must be stored before
-        /// CreateUser, which reads it.
+        /// Each call starts a new Document of one page, since a saved Document can't take another.
+        /// The module must be stored before CreateUser, which reads it.
         /// </summary>
         public void Print(Bitmap bmp, string module, string projectName)
         {
+            Document = new PdfDocument();
             var page = Document.AddPage();
             var gfx = XGraphics.FromPdfPage(page);
             _module = module;
@@ -49,6 +50,7 @@ namespace ACT20MExample.Printing
             CreateHeader(page, gfx);
             CreateUser(page, gfx, projectName);
             AddScreenshot(bmp, gfx);
+            gfx.Dispose();
 
             var fileName = SavePdfFile();
             if(!string.IsNullOrEmpty(fileName))
@@ -140,13 +142,15 @@ namespace ACT20MExample.Printing
 
         private string SavePdfFile()
         {
-            var dialog = new SaveFileDialog {Filter = Resources.SavePdfFile};
-            var result = dialog.ShowDialog();
-            // Anything but Cancel saves; the empty return tells Print not to open a file.
-            if (result != DialogResult.Cancel)
+            using (var dialog = new SaveFileDialog {Filter = Resources.SavePdfFile})
             {
-                Document.Save(dialog.FileName);
-                return dialog.FileName;
+                var result = dialog.ShowDialog();
+                // Anything but Cancel saves; the empty return tells Print not to open a file.
+                if (result != DialogResult.Cancel)
+                {
+                    Document.Save(dialog.FileName);
+                    return dialog.FileName;
+                }
             }
             return string.Empty;
         }

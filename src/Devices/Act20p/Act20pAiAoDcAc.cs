@@ -223,6 +223,10 @@ namespace ACT20MExample.Devices.Act20p
                     point.Y += 21;
                 }
             }
+            // The default current input turns on switch 4 and the default current output switches
+            // 0 and 3, following the patterns in ConfigurationChanged.
+            DipSwitches[0].State = DipSwitches[3].State = DipSwitches[4].State = true;
+            DipSwitches[0].StateImage = DipSwitches[3].StateImage = DipSwitches[4].StateImage = Resources.onHorizontal;
             SetDipSwitchConfiguration();
         }
 

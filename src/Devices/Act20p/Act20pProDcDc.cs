@@ -83,9 +83,9 @@ namespace ACT20MExample.Devices.Act20p
         public override void Initialise()
         {
             DeviceDiagram = Properties.Resources.ACT20P_PRODCDC;
-            // This diagram stays shown until the first range change, when SetActiveBlockImage
-            // replaces it.
-            BlockDiagram = Resources.ACT20P_CMT_XX_AO_RC_Block_VoltageOutput;
+            // The diagram of the default pair, -10...10V input and -10...10mA output, until the
+            // first range change, when SetActiveBlockImage replaces it.
+            BlockDiagram = Resources.ACT20P_PRO_DCDCG500mVActiveOutput;
 
             InputParameters = new List<Parameter>();
             OutputputParameters = new List<Parameter>();
@@ -330,6 +330,7 @@ namespace ACT20MExample.Devices.Act20p
                 case Act20pProDcDcInputRange.VoltageMinus10_10V:
                 case Act20pProDcDcInputRange.VoltageMinus5_5V:
                 case Act20pProDcDcInputRange.Voltage0_300V:
+                case Act20pProDcDcInputRange.Voltage0_100V:
                 case Act20pProDcDcInputRange.Voltage0_30V:
                 case Act20pProDcDcInputRange.Voltage0_10V:
                 case Act20pProDcDcInputRange.Voltage2_10V:
@@ -424,8 +425,6 @@ namespace ACT20MExample.Devices.Act20p
                         }
                         break;
                     }
-                case Act20pProDcDcInputRange.Voltage0_100V:
-                    break;
             }
         }
 

@@ -208,7 +208,7 @@ namespace ACT20MExample.Devices.Act20p
         public override void Initialise()
         {
             DeviceDiagram = Properties.Resources.ACT20P_VMR_1PH;
-            BlockDiagram = Properties.Resources.ACT20P_VMR_1PH_110V;
+            BlockDiagram = Properties.Resources.ACT20P_VMR_1PH_400V;
 
             InputParameters = new List<Parameter>();
             OutputputParameters = new List<Parameter>();
@@ -338,7 +338,8 @@ namespace ACT20MExample.Devices.Act20p
 
             SetDipSwitchConfiguration();
 
-            // The add order below fixes the marker indices used in ConfigurationChanged.
+            // The add order below fixes the marker indices used in ConfigurationChanged. Each
+            // marker starts at step 10, the last entry its parameter defaults to.
             PotentiomenterMarkers = new List<DipSwitch>(NumberOfPotentiometerMarkers);
             // StartDelay
             Point markerLocation0 = new Point(114, 58);
@@ -347,7 +348,7 @@ namespace ACT20MExample.Devices.Act20p
                 {
                     Location = markerLocation0,
                     State = false,
-                    StateImage = Properties.Resources.MarkerStep0,
+                    StateImage = Properties.Resources.MarkerStep10,
                 });
 
             // OVER
@@ -357,7 +358,7 @@ namespace ACT20MExample.Devices.Act20p
                 {
                     Location = markerLocation1,
                     State = false,
-                    StateImage = Properties.Resources.MarkerStep0,
+                    StateImage = Properties.Resources.MarkerStep10,
                 });
 
             // UNDER
@@ -367,7 +368,7 @@ namespace ACT20MExample.Devices.Act20p
                 {
                     Location = markerLocation2,
                     State = false,
-                    StateImage = Properties.Resources.MarkerStep0,
+                    StateImage = Properties.Resources.MarkerStep10,
                 });
 
             //AlarmDelay 
@@ -377,7 +378,7 @@ namespace ACT20MExample.Devices.Act20p
                 {
                     Location = markerLocation3,
                     State = false,
-                    StateImage = Properties.Resources.MarkerStep0,
+                    StateImage = Properties.Resources.MarkerStep10,
                 });
 
             //AlarmFunction 
@@ -387,7 +388,7 @@ namespace ACT20MExample.Devices.Act20p
                 {
                     Location = markerLocation4,
                     State = false,
-                    StateImage = Properties.Resources.MarkerStep0,
+                    StateImage = Properties.Resources.MarkerStep10,
                 });
         }
 

@@ -355,11 +355,11 @@ namespace ACT20MExample.Devices.Act20p
             var underVoltagePoint = new Point(662, 62);
             var alarmDelayPoint = new Point(662, 186);
 
-            var default0 = new DipSwitch { Location = defaultPoint, State = false, StateImage = Resources.MarkerStep0 };
-            var phase = new DipSwitch { Location = phasePoint, State = false, StateImage = Resources.MarkerStep0 };
-            var overVoltage = new DipSwitch { Location = overVoltagePoint, State = false, StateImage = Resources.MarkerStep0 };
-            var underVoltage = new DipSwitch { Location = underVoltagePoint, State = false, StateImage = Resources.MarkerStep0 };
-            var alarmDelay = new DipSwitch { Location = alarmDelayPoint, State = false, StateImage = Resources.MarkerStep0 };
+            var default0 = new DipSwitch { Location = defaultPoint, State = false, StateImage = Resources.MarkerStep10 };
+            var phase = new DipSwitch { Location = phasePoint, State = false, StateImage = Resources.MarkerStep10 };
+            var overVoltage = new DipSwitch { Location = overVoltagePoint, State = false, StateImage = Resources.MarkerStep10 };
+            var underVoltage = new DipSwitch { Location = underVoltagePoint, State = false, StateImage = Resources.MarkerStep10 };
+            var alarmDelay = new DipSwitch { Location = alarmDelayPoint, State = false, StateImage = Resources.MarkerStep10 };
 
             // The order of these adds fixes the marker indices ConfigurationChanged uses;
             // reordering them moves each setting onto a different marker.
